@@ -1,11 +1,8 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class SoundController : MonoBehaviour {
 
     public AudioSource jump, splash, splash2, cubeImpact, buttonSound, purchase, error, gem, camera, fail;
-
-    private static Dictionary<string, int> acf;
 
     /// <summary>
     /// Names must match exactly, case included; any other name plays nothing.
